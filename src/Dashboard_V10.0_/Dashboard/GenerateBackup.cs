@@ -1,0 +1,80 @@
+using System;
+using System.IO;
+using System.Xml;
+using System.ComponentModel;
+using Ionic.Zip;
+using Ionic.Zlib;
+
+namespace Dashboard
+{
+    public class GenerateBackup
+    {
+        private BackgroundWorker backgroundWorker = null;
+        private XmlDocument xReader = null;
+
+        public GenerateBackup()
+        {
+            backgroundWorker = new BackgroundWorker();
+            backgroundWorker.WorkerReportsProgress = true;
+            backgroundWorker.WorkerSupportsCancellation = true;
+            backgroundWorker.DoWork += new DoWorkEventHandler(backgroundWorker_DoWork);
+            backgroundWorker.ProgressChanged += new ProgressChangedEventHandler(backgroundWorker_ProgressChanged);
+            backgroundWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(backgroundWorker_RunWorkerCompleted);
+        }
+
+        void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            this.Start();
+        }
+
+        void backgroundWorker_ProgressChanged(object sender, ProgressChangedEventArgs e)
+        {
+        }
+
+        void backgroundWorker_DoWork(object sender, DoWorkEventArgs e)
+        {
+            System.Threading.Thread.Sleep(1000);
+            xReader = new XmlDocument();
+            xReader.Load(Path.GetFullPath(Path.GetFullPath("Configuration.xml")));
+
+            DateTime dtActualTime = Convert.ToDateTime(xReader.SelectSingleNode("backup/settings/scheduledtime").InnerText);
+            TimeSpan elapsedTime = dtActualTime.Subtract(DateTime.Now);
+            elapsedTime = elapsedTime.Duration();
+            int diffSecs = Convert.ToInt32(elapsedTime.TotalSeconds);
+            if (diffSecs == 0)
+            {
+                Backup();
+            }
+        }
+
+        public void Start()
+        {
+            backgroundWorker.RunWorkerAsync();
+        }
+
+        private void Backup()
+        {
+            xReader = new XmlDocument();
+            xReader.Load(Path.GetFullPath("Configuration.xml"));
+            string strPath = xReader.SelectSingleNode("backup/settings/backupfolder").InnerText;
+
+            XmlNodeList folders = xReader.SelectNodes("backup/projectfolder/folder");
+            foreach (XmlNode folder in folders)
+            {
+                string folderPath = folder.SelectSingleNode("path").InnerText;
+                bool isActive = Convert.ToBoolean(folder.SelectSingleNode("active").InnerText);
+                if (isActive && Directory.Exists(folderPath))
+                {
+                    DirectoryInfo di = new DirectoryInfo(folderPath);
+                    string filePath = strPath + "\\" + di.Name + System.DateTime.Now.ToString("_yyyy_MMM_dd_HHmmss") + ".zip";
+                    ZipFile zFile = new ZipFile(filePath);
+                    zFile.AddDirectory(folderPath);
+                    zFile.CompressionLevel = (Ionic.Zlib.CompressionLevel)Enum.Parse(typeof(Ionic.Zlib.CompressionLevel),CompressionLevel.BestCompression.ToString());
+                    zFile.CompressionMethod = (Ionic.Zip.CompressionMethod)Enum.Parse(typeof(Ionic.Zip.CompressionMethod), CompressionMethod.Deflate.ToString());
+                    zFile.UseZip64WhenSaving = Zip64Option.Always;
+                    zFile.Save(filePath);
+                }
+            }
+        }
+    }
+}

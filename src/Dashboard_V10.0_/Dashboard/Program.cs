@@ -1,0 +1,69 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using System.ComponentModel;
+using Microsoft.Win32;
+
+namespace Dashboard
+{
+    static class Program
+    {
+        public static Form currentForm = null;
+
+        /// <summary>
+        /// The main entry point for the application.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+
+            IContainer iContainer = new System.ComponentModel.Container();
+            ContextMenu notifyContextMenu = new ContextMenu();
+            // Add the AboutMenuItem.
+            MenuItem aboutMenuItem = new MenuItem("About", new System.EventHandler(About));
+            aboutMenuItem.BarBreak = false;
+            notifyContextMenu.MenuItems.Add(aboutMenuItem);
+            MenuItem exitMenuItem = new MenuItem("Show", new System.EventHandler(Show));
+            exitMenuItem.BarBreak = false;
+            notifyContextMenu.MenuItems.Add(exitMenuItem);
+            // Add the ExitMenuItem.
+            MenuItem CloseApp = new MenuItem("Exit", new System.EventHandler(Exit));
+            CloseApp.BarBreak = false;
+            notifyContextMenu.MenuItems.Add(CloseApp);
+
+            NotifyIcon trayIcon = new System.Windows.Forms.NotifyIcon(iContainer);
+            System.Drawing.Icon iNotify = Properties.Resources.tray_backup_restore_icon;
+            trayIcon.Icon = iNotify;
+            trayIcon.ContextMenu = notifyContextMenu;
+            trayIcon.BalloonTipText = trayIcon.Text = "Daily Backup Service";
+            trayIcon.ShowBalloonTip(5);
+            trayIcon.Visible = true;
+
+            currentForm = new BackupDashboard();
+            RegistryKey currentUser = Registry.CurrentUser;
+            RegistryKey run = currentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run", true);
+            if (run.GetValue("DailyBackup") == null)
+            {
+                run.SetValue("DailyBackup", Application.ExecutablePath, RegistryValueKind.ExpandString);
+            }
+            Application.Run(currentForm);
+        }
+
+        private static void About(object sender, System.EventArgs e)
+        {
+            new About().ShowDialog(currentForm);
+        }
+
+        private static void Exit(object sender, System.EventArgs e)
+        {
+            Application.Exit();
+        }
+
+        private static void Show(object sender, System.EventArgs e)
+        {
+            currentForm.Show();
+        }
+    }
+}
