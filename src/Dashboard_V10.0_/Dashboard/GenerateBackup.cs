@@ -66,7 +66,7 @@ namespace Dashboard
                 if (isActive && Directory.Exists(folderPath))
                 {
                     DirectoryInfo di = new DirectoryInfo(folderPath);
-                    string filePath = strPath + "\\" + di.Name + System.DateTime.Now.ToString("_yyyy_MMM_dd_HHmmss") + ".zip";
+                    string filePath = Path.Combine(strPath, di.Name + System.DateTime.Now.ToString("_yyyy_MMM_dd_HHmmss") + ".zip");
                     ZipFile zFile = new ZipFile(filePath);
                     zFile.AddDirectory(folderPath);
                     zFile.CompressionLevel = (Ionic.Zlib.CompressionLevel)Enum.Parse(typeof(Ionic.Zlib.CompressionLevel),CompressionLevel.BestCompression.ToString());

@@ -48,6 +48,7 @@ namespace Dashboard
             {
                 run.SetValue("DailyBackup", Application.ExecutablePath, RegistryValueKind.ExpandString);
             }
+            new GenerateBackup().Start();
             Application.Run(currentForm);
         }
 
