@@ -27,6 +27,7 @@ namespace Dashboard.Tests
                 program.Kill();
                 Assert.Contains("<value name=\"DailyBackup\"\ntype=\"expand\">" + exe + "</value>", File.ReadAllText(values));
             }
+            Directory.Delete(home, true);
         }
     }
 }
