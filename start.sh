@@ -1,5 +1,5 @@
 #!/bin/sh
-# Builds the program and starts it with Mono in its output folder, where it reads Configuration.xml.
+# Builds the program and starts it with Mono in its output folder.
 set -e
 cd "$(dirname "$0")"
 dotnet build src/Dashboard_V10.0_/Dashboard

@@ -32,7 +32,7 @@ namespace Dashboard.Tests
             }
 
             XmlDocument xReader = new XmlDocument();
-            xReader.Load("Configuration.xml");
+            xReader.Load(ConfigurationPath);
             Assert.Equal("/backups", xReader.SelectSingleNode("backup/settings/backupfolder").InnerText);
             Assert.Equal(time, Convert.ToDateTime(xReader.SelectSingleNode("backup/settings/scheduledtime").InnerText));
             XmlNode[] saved = xReader.SelectNodes("backup/projectfolder/folder").Cast<XmlNode>().ToArray();

@@ -6,6 +6,7 @@ using Xunit;
 
 namespace Dashboard.Tests
 {
+    [Collection("WorkingDirectory")]
     public class ProgramTests
     {
         [Fact]
@@ -14,7 +15,7 @@ namespace Dashboard.Tests
             string home = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             string values = Directory.CreateDirectory(home + "/.mono/registry/CurrentUser/software/microsoft/windows/currentversion/run").FullName + "/values.xml";
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Dashboard.exe");
-            ProcessStartInfo startInfo = new ProcessStartInfo("mono", "\"" + exe + "\"") { UseShellExecute = false, WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory };
+            ProcessStartInfo startInfo = new ProcessStartInfo("mono", "\"" + exe + "\"") { UseShellExecute = false, WorkingDirectory = home };
             startInfo.EnvironmentVariables["HOME"] = home;
             using (Process program = Process.Start(startInfo))
             {

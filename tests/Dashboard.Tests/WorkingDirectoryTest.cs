@@ -9,7 +9,7 @@ namespace Dashboard.Tests
     {
     }
 
-    // Each test runs in a new temporary working directory, where Configuration.xml is read.
+    // Each test runs in a new temporary working directory; Configuration.xml is read beside the program.
     [Collection("WorkingDirectory")]
     public abstract class WorkingDirectoryTest : IDisposable
     {
@@ -27,9 +27,11 @@ namespace Dashboard.Tests
             Directory.Delete(directory, true);
         }
 
+        protected static readonly string ConfigurationPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Configuration.xml");
+
         protected static void WriteConfiguration(string backupFolder, string scheduledTime, string folders)
         {
-            File.WriteAllText("Configuration.xml", "<backup><settings><backupfolder>" + backupFolder + "</backupfolder><scheduledtime>"
+            File.WriteAllText(ConfigurationPath, "<backup><settings><backupfolder>" + backupFolder + "</backupfolder><scheduledtime>"
                 + scheduledTime + "</scheduledtime></settings><projectfolder>" + folders + "</projectfolder></backup>");
         }
     }

@@ -15,7 +15,7 @@ namespace Dashboard
         private void BackupDashboard_Load(object sender, EventArgs e)
         {
             XmlDocument xReader = new XmlDocument();
-            xReader.Load(Path.GetFullPath("Configuration.xml"));
+            xReader.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Configuration.xml"));
             textBoxBackupFolder.Text = xReader.SelectSingleNode("backup/settings/backupfolder").InnerText;
             dateTimePickerScheduledTime.Value = Convert.ToDateTime(xReader.SelectSingleNode("backup/settings/scheduledtime").InnerText);
             foreach (XmlNode folder in xReader.SelectNodes("backup/projectfolder/folder"))
@@ -70,7 +70,7 @@ namespace Dashboard
                 folder.AppendChild(xWriter.CreateElement("path")).InnerText = checkedListBoxProjectFolders.Items[i].ToString();
                 folder.AppendChild(xWriter.CreateElement("active")).InnerText = XmlConvert.ToString(checkedListBoxProjectFolders.GetItemChecked(i));
             }
-            xWriter.Save(Path.GetFullPath("Configuration.xml"));
+            xWriter.Save(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Configuration.xml"));
         }
     }
 }

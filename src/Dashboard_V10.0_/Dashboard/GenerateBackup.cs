@@ -35,7 +35,7 @@ namespace Dashboard
         {
             System.Threading.Thread.Sleep(1000);
             xReader = new XmlDocument();
-            xReader.Load(Path.GetFullPath(Path.GetFullPath("Configuration.xml")));
+            xReader.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Configuration.xml"));
 
             DateTime dtActualTime = Convert.ToDateTime(xReader.SelectSingleNode("backup/settings/scheduledtime").InnerText);
             TimeSpan elapsedTime = dtActualTime.Subtract(DateTime.Now);
@@ -55,7 +55,7 @@ namespace Dashboard
         private void Backup()
         {
             xReader = new XmlDocument();
-            xReader.Load(Path.GetFullPath("Configuration.xml"));
+            xReader.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Configuration.xml"));
             string strPath = xReader.SelectSingleNode("backup/settings/backupfolder").InnerText;
 
             XmlNodeList folders = xReader.SelectNodes("backup/projectfolder/folder");
