@@ -11,6 +11,7 @@ namespace Dashboard
     {
         private BackgroundWorker backgroundWorker = null;
         private XmlDocument xReader = null;
+        private DateTime lastCheck = DateTime.Now;
 
         public GenerateBackup()
         {
@@ -38,10 +39,9 @@ namespace Dashboard
             xReader.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Configuration.xml"));
 
             DateTime dtActualTime = Convert.ToDateTime(xReader.SelectSingleNode("backup/settings/scheduledtime").InnerText);
-            TimeSpan elapsedTime = dtActualTime.Subtract(DateTime.Now);
-            elapsedTime = elapsedTime.Duration();
-            int diffSecs = Convert.ToInt32(elapsedTime.TotalSeconds);
-            if (diffSecs == 0)
+            DateTime dtLastCheck = lastCheck;
+            lastCheck = DateTime.Now;
+            if (dtActualTime > dtLastCheck && dtActualTime <= lastCheck)
             {
                 Backup();
             }
