@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using System.Windows.Forms;
 using Ionic.Zip;
 using Xunit;
 
@@ -22,10 +23,7 @@ namespace Dashboard.Tests
                 + "<folder><path>" + Path.GetFullPath("missing") + "</path><active>true</active></folder><folder><path>" + project + "</path><active>true</active></folder>");
 
             new GenerateBackup().Start();
-            for (int i = 0; i < 100 && Directory.GetFiles(backups, "*.zip").Length == 0; i++)
-            {
-                Thread.Sleep(200);
-            }
+            SpinWait.SpinUntil(() => Directory.GetFiles(backups, "*.zip").Length > 0, 20000);
 
             string zip = Assert.Single(Directory.GetFiles(backups, "*.zip"));
             Assert.Matches(@"^projA_\d{4}_\w{3}_\d{2}_\d{6}\.zip$", Path.GetFileName(zip));
@@ -33,6 +31,13 @@ namespace Dashboard.Tests
             {
                 Assert.Equal(new[] { "a.txt", "sub/b.txt" }, zFile.Entries.Where(entry => !entry.IsDirectory).Select(entry => entry.FileName).OrderBy(name => name));
             }
+
+            // A failing poll is shown to the user.
+            WriteConfiguration(backups, "never", "");
+            Assert.True(SpinWait.SpinUntil(() => Application.OpenForms.Count > 0, 10000));
+            WriteConfiguration(backups, "23:00:00", "");
+            Form message = Application.OpenForms[0];
+            message.Invoke(new Action(message.Close));
         }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Xml;
 using System.ComponentModel;
+using System.Windows.Forms;
 using Ionic.Zip;
 using Ionic.Zlib;
 
@@ -25,6 +26,10 @@ namespace Dashboard
 
         void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message, "Daily Backup Service");
+            }
             this.Start();
         }
 
