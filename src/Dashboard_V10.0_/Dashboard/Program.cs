@@ -25,13 +25,13 @@ namespace Dashboard
             MenuItem aboutMenuItem = new MenuItem("About", new System.EventHandler(About));
             aboutMenuItem.BarBreak = false;
             notifyContextMenu.MenuItems.Add(aboutMenuItem);
-            MenuItem exitMenuItem = new MenuItem("Show", new System.EventHandler(Show));
+            MenuItem showMenuItem = new MenuItem("Show", new System.EventHandler(Show));
+            showMenuItem.BarBreak = false;
+            notifyContextMenu.MenuItems.Add(showMenuItem);
+            // Add the ExitMenuItem.
+            MenuItem exitMenuItem = new MenuItem("Exit", new System.EventHandler(Exit));
             exitMenuItem.BarBreak = false;
             notifyContextMenu.MenuItems.Add(exitMenuItem);
-            // Add the ExitMenuItem.
-            MenuItem CloseApp = new MenuItem("Exit", new System.EventHandler(Exit));
-            CloseApp.BarBreak = false;
-            notifyContextMenu.MenuItems.Add(CloseApp);
 
             NotifyIcon trayIcon = new System.Windows.Forms.NotifyIcon(iContainer);
             System.Drawing.Icon iNotify = Properties.Resources.tray_backup_restore_icon;
