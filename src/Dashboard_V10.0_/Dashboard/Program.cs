@@ -34,16 +34,14 @@ namespace Dashboard
             notifyContextMenu.MenuItems.Add(exitMenuItem);
 
             NotifyIcon trayIcon = new System.Windows.Forms.NotifyIcon(iContainer);
-            System.Drawing.Icon iNotify = Properties.Resources.tray_backup_restore_icon;
-            trayIcon.Icon = iNotify;
+            trayIcon.Icon = Properties.Resources.tray_backup_restore_icon;
             trayIcon.ContextMenu = notifyContextMenu;
             trayIcon.BalloonTipText = trayIcon.Text = "Daily Backup Service";
             trayIcon.ShowBalloonTip(5);
             trayIcon.Visible = true;
 
             currentForm = new BackupDashboard();
-            RegistryKey currentUser = Registry.CurrentUser;
-            RegistryKey run = currentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run", true);
+            RegistryKey run = Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run", true);
             if (run.GetValue("DailyBackup") == null)
             {
                 run.SetValue("DailyBackup", Application.ExecutablePath, RegistryValueKind.ExpandString);
