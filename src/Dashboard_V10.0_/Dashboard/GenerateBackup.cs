@@ -74,8 +74,8 @@ namespace Dashboard
                     string filePath = Path.Combine(strPath, di.Name + System.DateTime.Now.ToString("_yyyy_MMM_dd_HHmmss") + ".zip");
                     ZipFile zFile = new ZipFile(filePath);
                     zFile.AddDirectory(folderPath);
-                    zFile.CompressionLevel = (Ionic.Zlib.CompressionLevel)Enum.Parse(typeof(Ionic.Zlib.CompressionLevel),CompressionLevel.BestCompression.ToString());
-                    zFile.CompressionMethod = (Ionic.Zip.CompressionMethod)Enum.Parse(typeof(Ionic.Zip.CompressionMethod), CompressionMethod.Deflate.ToString());
+                    zFile.CompressionLevel = CompressionLevel.BestCompression;
+                    zFile.CompressionMethod = CompressionMethod.Deflate;
                     zFile.UseZip64WhenSaving = Zip64Option.Always;
                     zFile.Save(filePath);
                 }
