@@ -43,10 +43,10 @@ namespace Dashboard
             xReader = new XmlDocument();
             xReader.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Configuration.xml"));
 
-            DateTime dtActualTime = Convert.ToDateTime(xReader.SelectSingleNode("backup/settings/scheduledtime").InnerText);
+            DateTime dtScheduledTime = Convert.ToDateTime(xReader.SelectSingleNode("backup/settings/scheduledtime").InnerText);
             DateTime dtLastCheck = lastCheck;
             lastCheck = DateTime.Now;
-            if (dtActualTime > dtLastCheck && dtActualTime <= lastCheck)
+            if (dtScheduledTime > dtLastCheck && dtScheduledTime <= lastCheck)
             {
                 Backup();
             }
